@@ -1,0 +1,9 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace WpfWithFormControl
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,47 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.IO;
+
+namespace WpfWithFormControl
+{
+    public partial class Window1 : Window
+    {
+        private Form1 form;
+
+        public Window1()
+        {
+            this.InitializeComponent();
+            form = new Form1();
+            Title = "Demo FolderBrowserDialog";
+        }
+
+        private void button1_Click(object sender, RoutedEventArgs e)
+        {
+            form.ShowFolderBrowserDialog(textBox1.Text);
+            string folder = form.path;
+            // Only a non-null path updates the box and the list; otherwise both keep their
+            // previous contents.
+            if (form.path != null)
+            {
+                textBox1.Text = folder;
+                listBox1.Items.Clear();
+                // GetFileSystemEntries throws if the folder is missing or unreadable, and nothing
+                // here catches it.
+                string[] entries = Directory.GetFileSystemEntries(form.path);
+                foreach (string fullname in entries)
+                {
+                    string name = Path.GetFileName(fullname);
+                    listBox1.Items.Add(name);
+                }
+                textBox1.SelectAll();
+                textBox1.Focus();
+            }
+        }
+
+        private void Window_Unloaded(object sender, RoutedEventArgs e)
+        {
+            // Closes the form created in the constructor when this window unloads.
+            form.Close();
+        }
+    }
+}
