@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.IO;
@@ -23,11 +24,19 @@ namespace WpfWithFormControl
             // previous contents.
             if (form.path != null)
             {
+                string[] entries;
+                try
+                {
+                    entries = Directory.GetFileSystemEntries(form.path);
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                {
+                    // A missing or unreadable folder is reported, and the box and the list stay as they were.
+                    MessageBox.Show(ex.Message, Title);
+                    return;
+                }
                 textBox1.Text = folder;
                 listBox1.Items.Clear();
-                // GetFileSystemEntries throws if the folder is missing or unreadable, and nothing
-                // here catches it.
-                string[] entries = Directory.GetFileSystemEntries(form.path);
                 foreach (string fullname in entries)
                 {
                     string name = Path.GetFileName(fullname);
