@@ -19,7 +19,6 @@ namespace WpfWithFormControl
         private void button1_Click(object sender, RoutedEventArgs e)
         {
             form.ShowFolderBrowserDialog(textBox1.Text);
-            string folder = form.path;
             // Only a non-null path updates the box and the list; otherwise both keep their
             // previous contents.
             if (form.path != null)
@@ -35,7 +34,7 @@ namespace WpfWithFormControl
                     MessageBox.Show(ex.Message, Title);
                     return;
                 }
-                textBox1.Text = folder;
+                textBox1.Text = form.path;
                 listBox1.Items.Clear();
                 foreach (string fullname in entries)
                 {
